@@ -263,7 +263,7 @@ namespace CalnoRex
             base.OnAppearing();
             // A non-empty stored store URL makes the home page open the shop straight away on
             // appearing.
-            if (!Helpers.Settings.OpenStoreUrl.Equals(string.Empty))
+            if (!Droid.Helpers.Settings.UrlToOpen.Equals(string.Empty))
             {
                 // ShoppingPage clears the setting in its constructor, so returning to this page
                 // does not push the shop again.

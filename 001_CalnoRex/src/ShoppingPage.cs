@@ -14,9 +14,9 @@ namespace CalnoRex
         public ShoppingPage()
         {
             // A stored URL overrides the default; an empty string means none is pending.
-            if (!Helpers.Settings.OpenStoreUrl.Equals(string.Empty))
+            if (!Droid.Helpers.Settings.UrlToOpen.Equals(string.Empty))
             {
-                pushAlerts = Helpers.Settings.OpenStoreUrl;
+                pushAlerts = Droid.Helpers.Settings.UrlToOpen;
             }
 
             var myWebView = new WebView()
@@ -28,7 +28,7 @@ namespace CalnoRex
 
             // Cleared after use so the stored URL is a one-shot; later visits load the default
             // address.
-            Helpers.Settings.OpenStoreUrl = string.Empty;
+            Droid.Helpers.Settings.UrlToOpen = string.Empty;
 
             var stackFull = new StackLayout();
             stackFull.Children.Add(myWebView);
