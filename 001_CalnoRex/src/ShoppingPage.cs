@@ -9,19 +9,19 @@ namespace CalnoRex
     /// </summary>
     public class ShoppingPage : ContentPage
     {
-        string pushAlerts = "http://ss1.us/a/1Q7IPY7X";
+        string urlToOpen = "http://ss1.us/a/1Q7IPY7X";
 
         public ShoppingPage()
         {
             // A stored URL overrides the default; an empty string means none is pending.
             if (!Droid.Helpers.Settings.UrlToOpen.Equals(string.Empty))
             {
-                pushAlerts = Droid.Helpers.Settings.UrlToOpen;
+                urlToOpen = Droid.Helpers.Settings.UrlToOpen;
             }
 
             var myWebView = new WebView()
             {
-                Source = pushAlerts,
+                Source = urlToOpen,
                 VerticalOptions = LayoutOptions.FillAndExpand,
                 HorizontalOptions = LayoutOptions.FillAndExpand
             };
